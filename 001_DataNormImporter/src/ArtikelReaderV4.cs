@@ -82,11 +82,11 @@ namespace DataNormImporter
                             {
                                 artikelRecord.Kurztext1 = new StringValue(Status.deleted);
                             }
-
-                            if (segments[4] != "")
+                            else if (segments[4] != "")
                             {
                                 StringValue sValue = new StringValue(Status.changed);
                                 sValue.Value = segments[4];
+                                artikelRecord.Kurztext1 = sValue;
                             }
                         }
                         else
@@ -100,12 +100,11 @@ namespace DataNormImporter
                             {
                                 artikelRecord.Kurztext2 = new StringValue(Status.deleted);
                             }
-
-
-                            if (segments[5] != "")
+                            else if (segments[5] != "")
                             {
                                 StringValue sValue = new StringValue(Status.changed);
                                 sValue.Value = segments[5];
+                                artikelRecord.Kurztext2 = sValue;
                             }
                         }
                         else
@@ -124,11 +123,11 @@ namespace DataNormImporter
                                 {
                                     artikelRecord.Preiskennzeichen = new StringValue(Status.deleted);
                                 }
-
-                                if (segments[6] != "")
+                                else if (segments[6] != "")
                                 {
                                     StringValue sValue = new StringValue(Status.changed);
                                     sValue.Value = segments[6];
+                                    artikelRecord.Preiskennzeichen = sValue;
                                 }
                             }
                             else
@@ -153,21 +152,25 @@ namespace DataNormImporter
                                 {
                                     NumericValue nValue = new NumericValue(Status.changed);
                                     nValue.Value = 1;
+                                    artikelRecord.Preiseinheit = nValue;
                                 }
                                 if (segments[7] == "1")
                                 {
                                     NumericValue nValue = new NumericValue(Status.changed);
                                     nValue.Value = 10;
+                                    artikelRecord.Preiseinheit = nValue;
                                 }
                                 if (segments[7] == "2")
                                 {
                                     NumericValue nValue = new NumericValue(Status.changed);
                                     nValue.Value = 100;
+                                    artikelRecord.Preiseinheit = nValue;
                                 }
                                 if (segments[7] == "3")
                                 {
                                     NumericValue nValue = new NumericValue(Status.changed);
                                     nValue.Value = 1000;
+                                    artikelRecord.Preiseinheit = nValue;
                                 }
                             }
                             else
@@ -204,11 +207,11 @@ namespace DataNormImporter
                                 {
                                     artikelRecord.Mengeneinheit = new StringValue(Status.deleted);
                                 }
-
-                                if (segments[8] != "")
+                                else if (segments[8] != "")
                                 {
                                     StringValue sValue = new StringValue(Status.changed);
                                     sValue.Value = segments[8];
+                                    artikelRecord.Mengeneinheit = sValue;
                                 }
                             }
                             else
@@ -227,8 +230,7 @@ namespace DataNormImporter
                                 {
                                     artikelRecord.Preis = new NumericValue(Status.deleted);
                                 }
-
-                                if (segments[9] != "")
+                                else if (segments[9] != "")
                                 {
                                     NumericValue nValue = new NumericValue(Status.changed);
                                     // Prices are stored without a decimal point, with two implied
@@ -237,6 +239,7 @@ namespace DataNormImporter
                                     // to that culture.
                                     double dbl = double.Parse(segments[9]);
                                     nValue.Value = dbl / 100;
+                                    artikelRecord.Preis = nValue;
                                 }
                             }
                             else
@@ -257,11 +260,11 @@ namespace DataNormImporter
                                 {
                                     artikelRecord.Rabattgruppe = new StringValue(Status.deleted);
                                 }
-
-                                if (segments[10] != "")
+                                else if (segments[10] != "")
                                 {
                                     StringValue sValue = new StringValue(Status.changed);
                                     sValue.Value = segments[10];
+                                    artikelRecord.Rabattgruppe = sValue;
                                 }
                             }
                             else
@@ -279,11 +282,11 @@ namespace DataNormImporter
                                 {
                                     artikelRecord.Hauptwarengruppe = new StringValue(Status.deleted);
                                 }
-
-                                if (segments[11] != "")
+                                else if (segments[11] != "")
                                 {
                                     StringValue sValue = new StringValue(Status.changed);
                                     sValue.Value = segments[11];
+                                    artikelRecord.Hauptwarengruppe = sValue;
                                 }
                             }
                             else
@@ -314,11 +317,10 @@ namespace DataNormImporter
                                     }
 
                                     string lTextVal = lText.Text;
-                                    // Removes only the last character of the accumulated text.
-                                    // Each T line appends "\r\n", so one character of that final
-                                    // pair is left in the value. An empty Text makes Length - 1
-                                    // negative, and Substring throws.
-                                    sValue.Value = lTextVal.Substring(0, lTextVal.Length - 1);
+                                    // Each T line appends "\r\n"; the final line break is cut
+                                    // off. An empty Text makes Length - 2 negative, and Substring
+                                    // throws.
+                                    sValue.Value = lTextVal.Substring(0, lTextVal.Length - 2);
                                 }
                             }
                             artikelRecord.Langtext = sValue;
@@ -353,11 +355,11 @@ namespace DataNormImporter
                                 {
                                     artikelRecord.Matchcode = new StringValue(Status.deleted);
                                 }
-
-                                if (segments[3] != "")
+                                else if (segments[3] != "")
                                 {
                                     StringValue sValue = new StringValue(Status.changed);
                                     sValue.Value = segments[3];
+                                    artikelRecord.Matchcode = sValue;
                                 }
                             }
                             else
@@ -378,11 +380,11 @@ namespace DataNormImporter
                                 {
                                     artikelRecord.AlternativArtikelnummer = new StringValue(Status.deleted);
                                 }
-
-                                if (segments[4] != "")
+                                else if (segments[4] != "")
                                 {
                                     StringValue sValue = new StringValue(Status.changed);
                                     sValue.Value = segments[4];
+                                    artikelRecord.AlternativArtikelnummer = sValue;
                                 }
                             }
                             else
@@ -403,12 +405,11 @@ namespace DataNormImporter
                                 {
                                     artikelRecord.Katalogseite = new StringValue(Status.deleted);
                                 }
-
-
-                                if (segments[5] != "")
+                                else if (segments[5] != "")
                                 {
                                     StringValue sValue = new StringValue(Status.changed);
                                     sValue.Value = segments[5];
+                                    artikelRecord.Katalogseite = sValue;
                                 }
                             }
                             else
@@ -429,12 +430,11 @@ namespace DataNormImporter
                                 {
                                     artikelRecord.EANnummer = new StringValue(Status.deleted);
                                 }
-
-
-                                if (segments[9] != "")
+                                else if (segments[9] != "")
                                 {
                                     StringValue sValue = new StringValue(Status.changed);
                                     sValue.Value = segments[9];
+                                    artikelRecord.EANnummer = sValue;
                                 }
                             }
                             else
@@ -455,12 +455,11 @@ namespace DataNormImporter
                                 {
                                     artikelRecord.Warengruppe = new StringValue(Status.deleted);
                                 }
-
-
-                                if (segments[11] != "")
+                                else if (segments[11] != "")
                                 {
                                     StringValue sValue = new StringValue(Status.changed);
                                     sValue.Value = segments[11];
+                                    artikelRecord.Warengruppe = sValue;
                                 }
                             }
                             else
@@ -481,12 +480,11 @@ namespace DataNormImporter
                                 {
                                     artikelRecord.Kostenart = new StringValue(Status.deleted);
                                 }
-
-
-                                if (segments[12] != "")
+                                else if (segments[12] != "")
                                 {
                                     StringValue sValue = new StringValue(Status.changed);
                                     sValue.Value = segments[12];
+                                    artikelRecord.Kostenart = sValue;
                                 }
                             }
                             else
@@ -507,11 +505,11 @@ namespace DataNormImporter
                                 {
                                     artikelRecord.Verpackungsmenge = new NumericValue(Status.deleted);
                                 }
-
-                                if (segments[13] != "")
+                                else if (segments[13] != "")
                                 {
                                     NumericValue nValue = new NumericValue(Status.changed);
                                     nValue.Value = double.Parse(segments[13]);
+                                    artikelRecord.Verpackungsmenge = nValue;
                                 }
                             }
                             else if (segments[13] != "")
@@ -535,12 +533,11 @@ namespace DataNormImporter
                                 {
                                     artikelRecord.ReferenznummerKuerzel = new StringValue(Status.deleted);
                                 }
-
-
-                                if (segments[14] != "")
+                                else if (segments[14] != "")
                                 {
                                     StringValue sValue = new StringValue(Status.changed);
                                     sValue.Value = segments[14];
+                                    artikelRecord.ReferenznummerKuerzel = sValue;
                                 }
                             }
                             else
@@ -561,12 +558,11 @@ namespace DataNormImporter
                                 {
                                     artikelRecord.Referenznummer = new StringValue(Status.deleted);
                                 }
-
-
-                                if (segments[15] != "")
+                                else if (segments[15] != "")
                                 {
                                     StringValue sValue = new StringValue(Status.changed);
                                     sValue.Value = segments[15];
+                                    artikelRecord.Referenznummer = sValue;
                                 }
                             }
                             else

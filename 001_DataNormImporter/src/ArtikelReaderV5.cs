@@ -71,14 +71,13 @@ namespace DataNormImporter
                         // stays unset. A single space means "delete the value".
                         if (record.Status == Status.changed)
                         {
-                            // A single space is also not "", so the next test replaces the deleted
-                            // marker with a changed value holding " ". The field ends up as
-                            // changed, not deleted. The same applies to every text field below.
+                            // A single space marks the field deleted; any other non-empty value
+                            // is a changed value. The same applies to every text field below.
                             if (arr[3] == " ")
                             {
                                 record.Kurztext1 = new StringValue(Status.deleted);
                             }
-                            if (arr[3] != "")
+                            else if (arr[3] != "")
                             {
                                 StringValue sv = new StringValue(Status.changed);
                                 sv.Value = arr[3];
@@ -96,7 +95,7 @@ namespace DataNormImporter
                             {
                                 record.Kurztext2 = new StringValue(Status.deleted);
                             }
-                            if (arr[4] != "")
+                            else if (arr[4] != "")
                             {
                                 StringValue sv = new StringValue(Status.changed);
                                 sv.Value = arr[4];
@@ -118,7 +117,7 @@ namespace DataNormImporter
                                 {
                                     record.Mengeneinheit = new StringValue(Status.deleted);
                                 }
-                                if (arr[5] != "")
+                                else if (arr[5] != "")
                                 {
                                     StringValue sv = new StringValue(Status.changed);
                                     sv.Value = arr[5];
@@ -139,7 +138,7 @@ namespace DataNormImporter
                                 {
                                     record.Preiskennzeichen = new StringValue(Status.deleted);
                                 }
-                                if (arr[6] != "")
+                                else if (arr[6] != "")
                                 {
                                     StringValue sv = new StringValue(Status.changed);
                                     sv.Value = arr[6];
@@ -156,14 +155,12 @@ namespace DataNormImporter
                         {
                             if (record.Status == Status.changed)
                             {
-                                // For numeric fields "0" is the delete marker. Like " " for text,
-                                // the following non-empty test overwrites it with a changed value
-                                // of 0.
+                                // For numeric fields "0" is the delete marker, like " " for text.
                                 if (arr[7] == "0")
                                 {
                                     record.Preiseinheit = new NumericValue(Status.deleted);
                                 }
-                                if (arr[7] != "")
+                                else if (arr[7] != "")
                                 {
                                     NumericValue nv = new NumericValue(Status.changed);
                                     // Double.Parse uses the current culture. The file values are
@@ -188,7 +185,7 @@ namespace DataNormImporter
                                 {
                                     record.Preis = new NumericValue(Status.deleted);
                                 }
-                                if (arr[8] != "")
+                                else if (arr[8] != "")
                                 {
                                     NumericValue nv = new NumericValue(Status.changed);
                                     double r = Double.Parse(arr[8]);
@@ -213,7 +210,7 @@ namespace DataNormImporter
                                 {
                                     record.Rabattgruppe = new StringValue(Status.deleted);
                                 }
-                                if (arr[9] != "")
+                                else if (arr[9] != "")
                                 {
                                     StringValue sv = new StringValue(Status.changed);
                                     sv.Value = arr[9];
@@ -234,7 +231,7 @@ namespace DataNormImporter
                                 {
                                     record.Hauptwarengruppe = new StringValue(Status.deleted);
                                 }
-                                if (arr[10] != "")
+                                else if (arr[10] != "")
                                 {
                                     StringValue sv = new StringValue(Status.changed);
                                     sv.Value = arr[10];
@@ -256,7 +253,7 @@ namespace DataNormImporter
                                 {
                                     record.Warengruppe = new StringValue(Status.deleted);
                                 }
-                                if (arr[11] != "")
+                                else if (arr[11] != "")
                                 {
                                     StringValue sv = new StringValue(Status.changed);
                                     sv.Value = arr[11];
@@ -277,7 +274,7 @@ namespace DataNormImporter
                                 {
                                     record.Matchcode = new StringValue(Status.deleted);
                                 }
-                                if (arr[12] != "")
+                                else if (arr[12] != "")
                                 {
                                     StringValue sv = new StringValue(Status.changed);
                                     sv.Value = arr[12];
@@ -298,7 +295,7 @@ namespace DataNormImporter
                                 {
                                     record.AlternativArtikelnummernKuerzel = new StringValue(Status.deleted);
                                 }
-                                if (arr[13] != "")
+                                else if (arr[13] != "")
                                 {
                                     StringValue sv = new StringValue(Status.changed);
                                     sv.Value = arr[13];
@@ -319,7 +316,7 @@ namespace DataNormImporter
                                 {
                                     record.AlternativArtikelnummer = new StringValue(Status.deleted);
                                 }
-                                if (arr[14] != "")
+                                else if (arr[14] != "")
                                 {
                                     StringValue sv = new StringValue(Status.changed);
                                     sv.Value = arr[14];
@@ -340,7 +337,7 @@ namespace DataNormImporter
                                 {
                                     record.HerstellernummernKuerzel = new StringValue(Status.deleted);
                                 }
-                                if (arr[15] != "")
+                                else if (arr[15] != "")
                                 {
                                     StringValue sv = new StringValue(Status.changed);
                                     sv.Value = arr[15];
@@ -361,7 +358,7 @@ namespace DataNormImporter
                                 {
                                     record.Herstellernummer = new StringValue(Status.deleted);
                                 }
-                                if (arr[16] != "")
+                                else if (arr[16] != "")
                                 {
                                     StringValue sv = new StringValue(Status.changed);
                                     sv.Value = arr[16];
@@ -382,7 +379,7 @@ namespace DataNormImporter
                                 {
                                     record.Herstellertype = new StringValue(Status.deleted);
                                 }
-                                if (arr[17] != "")
+                                else if (arr[17] != "")
                                 {
                                     StringValue sv = new StringValue(Status.changed);
                                     sv.Value = arr[17];
@@ -403,7 +400,7 @@ namespace DataNormImporter
                                 {
                                     record.EANnummer = new StringValue(Status.deleted);
                                 }
-                                if (arr[18] != "")
+                                else if (arr[18] != "")
                                 {
                                     StringValue sv = new StringValue(Status.changed);
                                     sv.Value = arr[18];
@@ -425,7 +422,7 @@ namespace DataNormImporter
                                 {
                                     record.Verpackungsmenge = new NumericValue(Status.deleted);
                                 }
-                                if (arr[20] != "")
+                                else if (arr[20] != "")
                                 {
                                     NumericValue nv = new NumericValue(Status.changed);
                                     nv.Value = Double.Parse(arr[20]);
@@ -456,7 +453,7 @@ namespace DataNormImporter
                                 {
                                     record.Katalogseite = new StringValue(Status.deleted);
                                 }
-                                if (arr[21] != "")
+                                else if (arr[21] != "")
                                 {
                                     StringValue sv = new StringValue(Status.changed);
                                     sv.Value = arr[21];
@@ -504,7 +501,7 @@ namespace DataNormImporter
                                 {
                                     record.Kostenart = new StringValue(Status.deleted);
                                 }
-                                if (arr[24] != "")
+                                else if (arr[24] != "")
                                 {
                                     StringValue sv = new StringValue(Status.changed);
                                     sv.Value = arr[24];
@@ -525,7 +522,7 @@ namespace DataNormImporter
                                 {
                                     record.Lagermerker = new StringValue(Status.deleted);
                                 }
-                                if (arr[25] != "")
+                                else if (arr[25] != "")
                                 {
                                     StringValue sv = new StringValue(Status.changed);
                                     sv.Value = arr[25];
@@ -546,7 +543,7 @@ namespace DataNormImporter
                                 {
                                     record.ReferenznummerKuerzel = new StringValue(Status.deleted);
                                 }
-                                if (arr[26] != "")
+                                else if (arr[26] != "")
                                 {
                                     StringValue sv = new StringValue(Status.changed);
                                     sv.Value = arr[26];
@@ -567,7 +564,7 @@ namespace DataNormImporter
                                 {
                                     record.Referenznummer = new StringValue(Status.deleted);
                                 }
-                                if (arr[27] != "")
+                                else if (arr[27] != "")
                                 {
                                     StringValue sv = new StringValue(Status.changed);
                                     sv.Value = arr[27];
@@ -588,7 +585,7 @@ namespace DataNormImporter
                                 {
                                     record.MwStMerker = new StringValue(Status.deleted);
                                 }
-                                if (arr[28] != "")
+                                else if (arr[28] != "")
                                 {
                                     StringValue sv = new StringValue(Status.changed);
                                     sv.Value = arr[28];

@@ -1199,7 +1199,7 @@ namespace DataNormImporter
                     // rejected instead of read with guessed offsets.
                     if (line.StartsWith("K"))
 			        {
-                        if (dataFile.Version == Version.NICHT_ANGEGEBEN)
+                        if (dataFile.Version == Version.None)
 				        {
                             throw new Exception("Keine gültige Datanorm-Datei!");
 				        }
@@ -1234,7 +1234,7 @@ namespace DataNormImporter
 			        // line stops here with the Kunden fields still empty.
 			        if(lnr>5)
 			        {
-                        if (dataFile.Version != Version.NICHT_ANGEGEBEN)
+                        if (dataFile.Version != Version.None)
 				        {
 					        break;
 				        }

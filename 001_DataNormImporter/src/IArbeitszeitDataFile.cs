@@ -4,16 +4,6 @@ using System.Runtime.InteropServices;
 namespace DataNormImporter
 {
     /// <summary>
-    /// Interface für einen Arbeitszeitdatensatz.
-    /// </summary>
-    [Guid("7B25A18B-ED7E-4d25-86B2-7E3DB17B0C6B")]
-    [ComVisible(true)]
-    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
-    public interface IArbeitszeitRecord
-    {
-    }
-
-    /// <summary>
     /// Interface für eine Arbeitszeitdatenbank.
     /// </summary>
     [Guid("9BE1C7D3-FD93-481b-B2BA-5C568F092BCF")]

@@ -138,7 +138,7 @@ namespace Teldatia.Zeiterfassung.Client.COM
 
             try
             {
-                bass = _service.Buchungen.GetKostenGruppenSumme(ks, Produktivwert.Alle);
+                bass = _service.Buchungen.GetKostenGruppenSumme(ks, Produktivwert.alle);
             }
             catch (InvalidKostenstelleException)
             {
@@ -180,7 +180,7 @@ namespace Teldatia.Zeiterfassung.Client.COM
 
             try
             {
-                bass = _service.Buchungen.GetKostenGruppenSumme(ks, von, bis, Produktivwert.Alle);
+                bass = _service.Buchungen.GetKostenGruppenSumme(ks, von, bis, Produktivwert.alle);
 
             }
             catch (InvalidKostenstelleException)
