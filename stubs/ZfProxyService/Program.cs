@@ -31,7 +31,7 @@ namespace ZfProxyService
 
             TcpServerChannel channel = new TcpServerChannel(channelProperties, null);
             ChannelServices.RegisterChannel(channel, false);
-            RemotingServices.Marshal(new ProxyService(daten, port), "TeldatiaZfProxyService10.soap");
+            RemotingServices.Marshal(new ProxyService(daten), "TeldatiaZfProxyService10.soap");
 
             Console.WriteLine("Zeiterfassungsdienst (Stand-in) bereit auf Port {0}", port);
             Thread.Sleep(Timeout.Infinite);

@@ -19,15 +19,13 @@ namespace ZfProxyService
         #region Fields
         readonly Administration _administration;
         readonly Buchungen _buchungen;
-        readonly int _port;
         #endregion
 
         #region Constructor
-        internal ProxyService(Datenbestand daten, int port)
+        internal ProxyService(Datenbestand daten)
         {
             _administration = new Administration(daten);
             _buchungen = new Buchungen(daten);
-            _port = port;
         }
         #endregion
 
@@ -52,7 +50,7 @@ namespace ZfProxyService
 
         public IServiceInfo GetServiceInfo()
         {
-            return new ServiceInfo("127.0.0.1:" + _port, Environment.MachineName, "Zeiterfassungsdienst (Stand-in)", "1.0", ServiceModes.OwnDatabaseOnlyMode);
+            return new ServiceInfo("127.0.0.1", Environment.MachineName, "Zeiterfassungsdienst (Stand-in)", "1.0", ServiceModes.OwnDatabaseOnlyMode);
         }
 
         public DateTime GetServiceTime() => throw new NotSupportedException();
