@@ -149,6 +149,8 @@ namespace Tests
             Assert.True(b.AlternativArtikelnummer.IsDeleted && !b.AlternativArtikelnummer.IsChanged);
             Assert.True(b.Verpackungsmenge.IsDeleted && !b.Verpackungsmenge.IsChanged);
             Assert.False(b.EANnummer.IsChanged || b.EANnummer.IsDeleted);
+
+            Assert.True(Artikel(datei, "X800", Status.neu).Langtext.IsDeleted);
         }
 
         [Theory]

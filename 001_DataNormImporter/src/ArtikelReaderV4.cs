@@ -318,9 +318,9 @@ namespace DataNormImporter
 
                                     string lTextVal = lText.Text;
                                     // Each T line appends "\r\n"; the final line break is cut
-                                    // off. An empty Text makes Length - 2 negative, and Substring
-                                    // throws.
-                                    sValue.Value = lTextVal.Substring(0, lTextVal.Length - 2);
+                                    // off. A delete line alone leaves Text null: only IsDeleted is set.
+                                    if (lTextVal != null)
+                                        sValue.Value = lTextVal.Substring(0, lTextVal.Length - 2);
                                 }
                             }
                             artikelRecord.Langtext = sValue;

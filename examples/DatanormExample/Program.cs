@@ -12,6 +12,19 @@ namespace DatanormExample
     {
         static int Main(string[] args)
         {
+            try
+            {
+                return Ausfuehren(args);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+                return 1;
+            }
+        }
+
+        static int Ausfuehren(string[] args)
+        {
             if (args.Length < 2)
             {
                 Console.WriteLine("Aufruf: DatanormExample artikel|rabatt|preis|set|arbeitszeit <datei> [sortierkriterium]");
@@ -135,6 +148,12 @@ namespace DatanormExample
             for (int i = 0; i < set.PosNrCount; i++)
             {
                 Console.WriteLine("Positionsnummer {0}", set.GetPositionsnummer(i));
+                IPositionsgruppenRecord gruppe = set.GetPositionsgruppe(set.GetPositionsnummer(i));
+                for (int j = 0; j < gruppe.Count; j++)
+                {
+                    IPositionsInfo info = gruppe.GetPositionsInfoAt(j);
+                    Console.WriteLine("  Lieferer {0}: {1} Positionen", info.Lieferer, info.Positionsanzahl);
+                }
             }
         }
     }
