@@ -116,7 +116,8 @@ namespace Tests
         [Fact]
         public void V5_AenderungssatzSpeichertNeueWerteUndLoeschmerker()
         {
-            IArtikelRecord a = Artikel(Importieren("artikel_v5_aenderung.001"), "A100", Status.changed);
+            IArtikelDataFile datei = Importieren("artikel_v5_aenderung.001");
+            IArtikelRecord a = Artikel(datei, "A100", Status.changed);
             Assert.True(a.Kurztext1.IsChanged);
             Assert.Equal("Neuer Kurztext", a.Kurztext1.Value);
             Assert.True(a.Kurztext2.IsDeleted);
@@ -127,6 +128,10 @@ namespace Tests
             Assert.True(a.Preis.IsChanged);
             Assert.Equal(7.77, a.Preis.Value, 6);
             Assert.False(a.Verpackungsmenge.IsChanged || a.Verpackungsmenge.IsDeleted);
+
+            // Ein Z-Satz eines anderen Artikels hängt nicht am vorigen A-Satz.
+            Assert.Equal(0, a.ZuschlagGewichtsanteilCount);
+            Assert.Equal(150, Artikel(datei, "G700", Status.changed).GetZuschlagGewichtsanteilAt(0).Bezugspreisbasis);
         }
 
         [Fact]

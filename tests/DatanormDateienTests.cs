@@ -82,6 +82,7 @@ namespace Tests
             Assert.Equal(2.5, act.GetActivityZeileAt(0).Menge, 6);
             Assert.Equal(0.5, act.GetActivityZeileAt(1).Menge, 6);
 
+            // Die Positionszeile POS9-1 gehört zu keinem Lieferanten und wird übersprungen.
             Assert.Equal(3, set.PosNrCount);
             Assert.Equal(new[] { "POS1", "POS2", "POS3" }, new[] { set.GetPositionsnummer(0), set.GetPositionsnummer(1), set.GetPositionsnummer(2) });
 

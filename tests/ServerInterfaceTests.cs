@@ -128,6 +128,7 @@ namespace Tests
             yield return new object[] { new ProjektGruppeInterfaceObject("P", Guid.NewGuid(), true, "Projekte") };
             yield return new object[] { new KontoGruppeInterfaceObject("K", Guid.NewGuid(), true, "Konten") };
             yield return new object[] { new BasGruppeInterfaceObject("B", Guid.NewGuid(), true, "BAS") };
+            yield return new object[] { new MitarbeiterGruppeInterfaceObject() };
         }
 
         [Theory]
@@ -197,6 +198,10 @@ namespace Tests
             Assert.True(token != anders);
             Assert.False(token.Equals(anders));
             Assert.Contains(gleich, new List<SecurityToken> { token });
+
+            // Null und fremde Typen sind ungleich, ohne Ausnahme.
+            Assert.False(token == null || null == token || token.Equals(null) || token.Equals(guid));
+            Assert.True(token != null && (SecurityToken)null == null);
         }
     }
 }

@@ -610,7 +610,9 @@ namespace DataNormImporter
 
                         bool neu = true;
 
-                        if (record == null)
+                        // A Z line for another article than the current record gets a record of
+                        // its own.
+                        if (record == null || record.Artikelnummer.Value != arr[2])
                         {
                             neu = false;
                             record = new ArtikelRecord();

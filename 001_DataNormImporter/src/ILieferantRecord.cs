@@ -90,7 +90,7 @@ namespace DataNormImporter
     /// <summary>
     /// Klasse für einen Lieferantendatensatz
     /// </summary>
-    [Guid("ED44C591-D1E0-44ff-A1ED-309EA72E2446")]
+    [Guid("CCA3049F-03C3-490E-B933-0407E615EBB9")]
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
     public class LieferantRecord : ILieferantRecord

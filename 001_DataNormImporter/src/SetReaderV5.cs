@@ -204,9 +204,12 @@ namespace DataNormImporter
                                     if (arr.Length > 13 && arr[13] != "")
                                     {
                                         // The supplier is found by ID via field 3, not by field
-                                        // 13. If the lookup returns null, the next use of lr2
-                                        // throws.
+                                        // 13. A row whose ID belongs to no supplier is skipped.
                                         LieferantRecord lr2 = dataFile.GetFromID(arr[3]);
+                                        if (lr2 == null)
+                                        {
+                                            continue;
+                                        }
                                         // The position number is the part of field 3 before the
                                         // first '-'. For example, "12-3" becomes "12".
                                         int pindex = arr[3].IndexOf('-');
@@ -265,6 +268,7 @@ namespace DataNormImporter
                                         else
                                         {
                                             pos = (Position)iPositionen;
+                                            var = null;
                                             for (int i = 0; i < iPositionen.VariantenCount; i++)
                                             {
                                                 IVariante ivar = iPositionen.GetVarianteAt(i);
@@ -304,8 +308,9 @@ namespace DataNormImporter
                                     else
                                     {
                                         // A continuation row goes to the current variant while the
-                                        // current position has no lines of its own. This needs pos
-                                        // and var to be set by an earlier row, or it throws
+                                        // current position has no lines of its own; it is dropped
+                                        // with its header row when no variant matched. This needs
+                                        // pos to be set by an earlier row, or it throws
                                         // NullReferenceException.
                                         Positionszeile poz = new Positionszeile();
                                         if (arr[1] == "N")
@@ -331,7 +336,10 @@ namespace DataNormImporter
                                         poz.Menge = mge / 1000;
                                         if (pos.PositionszeilenCount == 0)
                                         {
-                                            var.AddPositionszeile(poz);
+                                            if (var != null)
+                                            {
+                                                var.AddPositionszeile(poz);
+                                            }
                                         }
                                         else
                                         {

@@ -27,8 +27,7 @@ namespace Teldatia.Zeiterfassung.Server.Interface
         public MitarbeiterGruppeInterfaceObject(string name, Guid id, bool stdGroup, string beschreibung)
             : this()
         {
-            // Only this constructor creates the lists. An instance made with the parameterless
-            // constructor has null lists and throws on Add, Remove, Contains and HasMembers.
+            // The lists start empty for either constructor.
             _mitarbeiterNummern = new List<Guid>();
             _newMitNummern = new List<Guid>();
             _delMitNummern = new List<Guid>();
@@ -42,7 +41,7 @@ namespace Teldatia.Zeiterfassung.Server.Interface
 
         #region Properties
 
-        private List<Guid> _mitarbeiterNummern;
+        private List<Guid> _mitarbeiterNummern = new List<Guid>();
         /// <summary>
         /// gibt alle Mitarbeiter-Nummern - schreibgeschützt zurück
         /// </summary>
@@ -57,12 +56,12 @@ namespace Teldatia.Zeiterfassung.Server.Interface
         /// Records every Id that Add has received, including duplicates; nothing in this class
         /// reads it back.
         /// </summary>
-        private List<Guid> _newMitNummern;
+        private List<Guid> _newMitNummern = new List<Guid>();
 
         /// <summary>
         /// Records every Id passed to Remove, even when the Id was not a member.
         /// </summary>
-        private List<Guid> _delMitNummern;
+        private List<Guid> _delMitNummern = new List<Guid>();
 
         private string _name;
         /// <summary>

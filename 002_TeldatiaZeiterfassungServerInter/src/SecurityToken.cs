@@ -33,14 +33,15 @@ namespace Teldatia.Zeiterfassung.Server.Interface
 
         public static bool operator ==(SecurityToken token1, SecurityToken token2)
         {
-            // Dereferences both operands, so comparing with a null token throws
-            // NullReferenceException.
+            // Two null tokens are equal; a null token equals no other.
+            if (ReferenceEquals(token1, null) || ReferenceEquals(token2, null))
+                return ReferenceEquals(token1, token2);
             return ((token1.Token == token2.Token));
         }
 
         public static bool operator !=(SecurityToken token1, SecurityToken token2)
         {
-            return ((token1.Token != token2.Token));
+            return !(token1 == token2);
         }
 
         /// <summary>
@@ -53,9 +54,8 @@ namespace Teldatia.Zeiterfassung.Server.Interface
 
         public override bool Equals(object obj)
         {
-            // A non-SecurityToken argument throws InvalidCastException, and a null argument throws
-            // NullReferenceException through the == operator.
-            return ((SecurityToken)obj == this);
+            // Null or an object of another type is not equal.
+            return ((obj as SecurityToken) == this);
         }
 
         #endregion

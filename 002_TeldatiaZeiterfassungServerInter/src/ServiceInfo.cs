@@ -26,9 +26,8 @@ namespace Teldatia.Zeiterfassung.Server.Interface
 
                 foreach (IPAddress ipa in ipi.AddressList)
                 {
-                    // Compares strings, so only the IPv4 loopback is skipped, and the IPv6 ::1 can
-                    // still be chosen.
-                    if (ipa.ToString() != IPAddress.Loopback.ToString())
+                    // Takes the first IPv4 address other than the loopback 127.0.0.1.
+                    if (ipa.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork && ipa.ToString() != IPAddress.Loopback.ToString())
                     {
                         _serverAddress = ipa.ToString();
                         break;

@@ -27,11 +27,11 @@ namespace Teldatia.Zeiterfassung.Server.Interface
                 _computerName = Dns.GetHostName();
                 IPHostEntry ipi = Dns.GetHostEntry(_computerName);
 
-                // Uses the first address that is not the IPv4 loopback; if none is found, the
+                // Uses the first IPv4 address other than 127.0.0.1; if none is found, the
                 // address stays empty.
                 foreach (System.Net.IPAddress ipa in ipi.AddressList)
                 {
-                    if (ipa.ToString() != System.Net.IPAddress.Loopback.ToString())
+                    if (ipa.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork && ipa.ToString() != System.Net.IPAddress.Loopback.ToString())
                     {
                         _ipAddress = ipa.ToString();
                         break;
