@@ -17,14 +17,14 @@ namespace Teldatia.Zeiterfassung.Server.Interface
         /// <returns>die neue Gruppe, null bei unbekanntem Gruppentyp</returns>
         public static IGruppe Create(string name, string bezeichnung)
         {
-            Type Element = typeof(TElement);
-            if (Element == typeof(IMitarbeitergruppe))
+            Type element = typeof(TElement);
+            if (element == typeof(IMitarbeitergruppe))
                 return new MitarbeiterGruppeInterfaceObject(name, Guid.NewGuid(), false, bezeichnung);
-            if (Element == typeof(IProjektgruppe))
+            if (element == typeof(IProjektgruppe))
                 return new ProjektGruppeInterfaceObject(name, Guid.NewGuid(), false, bezeichnung);
-            if (Element == typeof(IKontengruppe))
+            if (element == typeof(IKontengruppe))
                 return new KontoGruppeInterfaceObject(name, Guid.NewGuid(), false, bezeichnung);
-            if (Element == typeof(IBasGruppe))
+            if (element == typeof(IBasGruppe))
                 return new BasGruppeInterfaceObject(name, Guid.NewGuid(), false, bezeichnung);
             // Returned for any TElement not listed above, so callers must check the result for
             // null.

@@ -16,7 +16,7 @@ namespace Teldatia.Zeiterfassung.Server.Interface
         /// <summary>
         /// Generic factory constrained to reference types implementing IGruppe.
         /// </summary>
-        TElememt Create<TElememt>(String name, String beschreibung) where TElememt : class, IGruppe;
+        TElement Create<TElement>(String name, String beschreibung) where TElement : class, IGruppe;
         Boolean HasMembers();
         /// <summary>
         /// Membership checks and changes use Guid ids, not member objects.
