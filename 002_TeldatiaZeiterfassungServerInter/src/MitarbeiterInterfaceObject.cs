@@ -108,7 +108,7 @@ namespace Teldatia.Zeiterfassung.Server.Interface
         /// </summary>
         public string Name
         {
-            get { string name = this._zuname + " " + this._vorname; return name; }
+            get { return this._zuname + " " + this._vorname; }
         }
         #endregion
     }

@@ -112,8 +112,7 @@ namespace Teldatia.Zeiterfassung.Client.COM
             
             try
             {
-                IProjekt[] retval = _businessLogic.GetAllKostenstellen();
-                return retval;
+                return _businessLogic.GetAllKostenstellen();
             }
             catch(ServiceException)
             {
@@ -136,8 +135,7 @@ namespace Teldatia.Zeiterfassung.Client.COM
 
             if(vonDatum == "" && bisDatum=="")
             {
-                    IBAS[] retval1 = _businessLogic.GetBAS(projektNummer);
-                    return retval1;
+                    return _businessLogic.GetBAS(projektNummer);
             }
 
             DateTime datVon, datBis;
@@ -148,8 +146,7 @@ namespace Teldatia.Zeiterfassung.Client.COM
                 DateTime.Compare(datVon, datBis) > 0)
                 throw new ApplicationException("Ungültige Datumswerte erhalten.");
 
-            IBAS[] retval = _businessLogic.GetBAS(projektNummer, datVon, datBis);
-            return retval;
+            return _businessLogic.GetBAS(projektNummer, datVon, datBis);
         }
 
         public void Shutdown()
