@@ -23,7 +23,7 @@ namespace DataNormImporter
             try
             {
                 ArtikelRecord artikelRecord = null;
-                List<Langtext> Langtexte = new List<Langtext>();
+                List<Langtext> langtexte = new List<Langtext>();
 
                 // The files are read as DOS code page 850. Another encoding would garble umlauts
                 // in article texts.
@@ -237,16 +237,14 @@ namespace DataNormImporter
                                     // decimals: "12345" -> 123.45. double.Parse uses the current
                                     // culture, so a value with separators would be read according
                                     // to that culture.
-                                    double dbl = double.Parse(segments[9]);
-                                    nValue.Value = dbl / 100;
+                                    nValue.Value = double.Parse(segments[9]) / 100;
                                     artikelRecord.Preis = nValue;
                                 }
                             }
                             else
                                 if (segments[9] != "")
                                 {
-                                    double dbl = double.Parse(segments[9]);
-                                    artikelRecord.Preis = new NumericValue(dbl / 100);
+                                    artikelRecord.Preis = new NumericValue(double.Parse(segments[9]) / 100);
                                 }
                         }
 
@@ -302,7 +300,7 @@ namespace DataNormImporter
                             // Only long texts from T lines that came before this A line are in the
                             // list. A T line that follows the article is never attached to it.
                             // When several entries share the key, the last one wins.
-                            foreach (Langtext lText in Langtexte)
+                            foreach (Langtext lText in langtexte)
                             {
                                 if (segments[12] == lText.Langtextschlüssel)
                                 {
@@ -514,8 +512,7 @@ namespace DataNormImporter
                             }
                             else if (segments[13] != "")
                             {
-                                double doubleVal = double.Parse(segments[13]);
-                                artikelRecord.Verpackungsmenge = new NumericValue(doubleVal);
+                                artikelRecord.Verpackungsmenge = new NumericValue(double.Parse(segments[13]));
                             }
                         }
                         else if (artikelRecord.Status != Status.changed)
@@ -603,17 +600,15 @@ namespace DataNormImporter
 
                             zTagespreis.Zuschlagskennzeichen = segments[6];
 
-                            double dbl = double.Parse(segments[7]);
                             // Fixed decimals in the file: the price carries two, "1250" -> 12.50.
                             // The conversion factor carries three, "1500" -> 1.5.
-                            zTagespreis.Preis = dbl / 100;
+                            zTagespreis.Preis = double.Parse(segments[7]) / 100;
 
                             zTagespreis.VonTagespreis = double.Parse(segments[8]);
 
                             zTagespreis.BisTagespreis = double.Parse(segments[9]);
 
-                            double dbl1 = double.Parse(segments[10]);
-                            zTagespreis.Umrechnungsfaktor = dbl1 / 1000;
+                            zTagespreis.Umrechnungsfaktor = double.Parse(segments[10]) / 1000;
 
                             // Z lines have no article number of their own. They attach to the
                             // record of the most recent A or B;A line. A Z line before any such
@@ -639,16 +634,13 @@ namespace DataNormImporter
 
                             zGewicht.Bezugspreisbasis = double.Parse(segments[6]);
 
-                            double dbl1 = double.Parse(segments[7]);
                             // The multipliers carry three decimals, "2500" -> 2.5. The weight
                             // share carries two, "375" -> 3.75.
-                            zGewicht.MultiplikatorBezugspreisbasis = dbl1 / 1000;
+                            zGewicht.MultiplikatorBezugspreisbasis = double.Parse(segments[7]) / 1000;
 
-                            double dbl2 = double.Parse(segments[8]);
-                            zGewicht.Gewichtsanteil = dbl2 / 100;
+                            zGewicht.Gewichtsanteil = double.Parse(segments[8]) / 100;
 
-                            double dbl3 = double.Parse(segments[9]);
-                            zGewicht.MultiplikatorGewichtsanteil = dbl3 / 1000;
+                            zGewicht.MultiplikatorGewichtsanteil = double.Parse(segments[9]) / 1000;
 
                             artikelRecord.AddZuschlagGewichtsanteil(zGewicht);
                         }
@@ -663,7 +655,7 @@ namespace DataNormImporter
                         // T lines with the same key are merged into one Langtext. Each line
                         // appends to the text and overwrites the status, so the status of the last
                         // line read applies.
-                        foreach (Langtext text in Langtexte)
+                        foreach (Langtext text in langtexte)
                         {
                             if (segments[2] == text.Langtextschlüssel)
                             {
@@ -701,7 +693,7 @@ namespace DataNormImporter
                         // A new key is added only after its first line is processed. Later lines
                         // with that key then find and extend the same instance.
                         if (!found)
-                            Langtexte.Add(lText);
+                            langtexte.Add(lText);
                     }
                 }
                 streamReader.Close();

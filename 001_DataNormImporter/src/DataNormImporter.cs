@@ -1397,18 +1397,18 @@ namespace DataNormImporter
                             {
                                 // double.Parse uses the current culture; the digit-only fields
                                 // assumed here are not affected by it.
-                                double preis = double.Parse(s[4]);
+                                double wert = double.Parse(s[4]);
                                 // Flag 1 is a fixed amount with two implied decimals: "1250"
                                 // becomes 12.50.
-                                newRecord.Wert = preis/100; // 2 Stellen nach dem Komma
+                                newRecord.Wert = wert/100; // 2 Stellen nach dem Komma
                             }
                             // Wenn das Kennzeichen = 2 als Prozent bzw. Promille interpretert wird.
                             if (s[3] == "2")
                             {
-                                double preis = double.Parse(s[4]);
+                                double wert = double.Parse(s[4]);
                                 // Flag 2 is a percentage with three implied decimals: "1250"
                                 // becomes 1.250.
-                                newRecord.Wert = preis/1000; // 3 Stellen nach dem Komma
+                                newRecord.Wert = wert/1000; // 3 Stellen nach dem Komma
                             }
                         }
                         // An 6. Stelle kommt optional eine Bezeichnung für die Rabattgruppe
@@ -1483,16 +1483,16 @@ namespace DataNormImporter
                             // Wenn das Kennzeichen = 2 als Prozent bzw. Promille interpretert wird.
                             if (s[2] == "2")
                             {
-                                double preis = double.Parse(s[3]);
+                                double wert = double.Parse(s[3]);
                                 // "0875" becomes 0.875.
-                                newRecord.Wert = preis / 1000; // 3 Stellen nach dem Komma
+                                newRecord.Wert = wert / 1000; // 3 Stellen nach dem Komma
                             }
                             // Ansonsten wird der Wert als EUR interpretiert.
                             else
                             {
-                                double preis = double.Parse(s[3]);
+                                double wert = double.Parse(s[3]);
                                 // "0875" becomes 8.75.
-                                newRecord.Wert = preis / 100; // 2 Stellen nach dem Komma
+                                newRecord.Wert = wert / 100; // 2 Stellen nach dem Komma
                             }
                         }
                         // An 5. Stelle kommt optional eine Bezeichnung für die Rabattgruppe
