@@ -31,7 +31,7 @@ namespace DataNormImporter
                     Activity act = null;
                     Position pos = null;
 
-                    Variante var = null;
+                    Variante variante = null;
                     Position varpos = null;
 
                     streamReader = new StreamReader(dataFile.Filename, Encoding.GetEncoding(850));
@@ -76,14 +76,14 @@ namespace DataNormImporter
                                         // rows to place their lines.
                                         if (arr[6] != "")
                                         {
-                                            var = new Variante();
+                                            variante = new Variante();
                                             
-                                            var.Name = arr[6];
-                                            var.Matchnummer = arr[11];
+                                            variante.Name = arr[6];
+                                            variante.Matchnummer = arr[11];
 
                                             varpos = new Position();
                                             varpos.Name = arr[3];
-                                            varpos.AddVariante(var);
+                                            varpos.AddVariante(variante);
                                             lr.AddPosition(varpos);
                                         }
                                         lr.Aufmerker = arr[8];
@@ -102,9 +102,9 @@ namespace DataNormImporter
 
                                         if (arr[6] != "")
                                         {
-                                            var = new Variante();
-                                            var.Name = arr[6];
-                                            var.Matchnummer = arr[11];
+                                            variante = new Variante();
+                                            variante.Name = arr[6];
+                                            variante.Matchnummer = arr[11];
                                             varpos = (Position)lr.GetPosition(arr[3]);
                                             if (varpos == null)
                                             {
@@ -112,7 +112,7 @@ namespace DataNormImporter
                                                 varpos.Name = arr[3];
                                                 lr.AddPosition(varpos);
                                             }
-                                            varpos.AddVariante(var);
+                                            varpos.AddVariante(variante);
                                         }
 
 
@@ -224,18 +224,18 @@ namespace DataNormImporter
                                             posnr = arr[3];
                                         }
 
-                                        List<string> posses = dataFile.GetPosNrCollection();
-                                        if (!posses.Contains(posnr))
+                                        List<string> positionsNummern = dataFile.GetPosNrCollection();
+                                        if (!positionsNummern.Contains(posnr))
                                         {
-                                            posses.Add(posnr);
+                                            positionsNummern.Add(posnr);
                                         }
 
                                         // The first row for a position number makes the position.
                                         // Later rows only add lines to the variant whose match
                                         // number equals field 3; with no such variant the row is
                                         // dropped.
-                                        IPosition iPositionen = lr2.GetPosition(posnr);
-                                        if (iPositionen == null)
+                                        IPosition vorhandenePosition = lr2.GetPosition(posnr);
+                                        if (vorhandenePosition == null)
                                         {
                                             Position position = new Position();
                                             pos = position;
@@ -267,11 +267,11 @@ namespace DataNormImporter
                                         }
                                         else
                                         {
-                                            pos = (Position)iPositionen;
-                                            var = null;
-                                            for (int i = 0; i < iPositionen.VariantenCount; i++)
+                                            pos = (Position)vorhandenePosition;
+                                            variante = null;
+                                            for (int i = 0; i < vorhandenePosition.VariantenCount; i++)
                                             {
-                                                IVariante ivar = iPositionen.GetVarianteAt(i);
+                                                IVariante ivar = vorhandenePosition.GetVarianteAt(i);
                                                 if (ivar.Matchnummer == arr[3])
                                                 {
                                                     Positionszeile variantenpos = new Positionszeile();
@@ -297,8 +297,7 @@ namespace DataNormImporter
                                                     double mge = Int32.Parse(arr[12]);
                                                     variantenpos.Menge = mge / 1000;
 
-                                                    Variante variante = (Variante)ivar;
-                                                    var = variante;
+                                                    variante = (Variante)ivar;
                                                     variante.AddPositionszeile(variantenpos);
                                                     break;
                                                 }
@@ -336,9 +335,9 @@ namespace DataNormImporter
                                         poz.Menge = mge / 1000;
                                         if (pos.PositionszeilenCount == 0)
                                         {
-                                            if (var != null)
+                                            if (variante != null)
                                             {
-                                                var.AddPositionszeile(poz);
+                                                variante.AddPositionszeile(poz);
                                             }
                                         }
                                         else
