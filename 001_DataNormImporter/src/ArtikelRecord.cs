@@ -55,12 +55,12 @@ namespace DataNormImporter
         private IStringValue _mwstMerker;
 
         // additional
-        private List<ZuschlagTagespreis> _zuschlagColl = new List<ZuschlagTagespreis>();
+        private List<ZuschlagTagespreis> _zuschlagTagespreise = new List<ZuschlagTagespreis>();
         /// <summary>
         /// Weight-share entries are kept apart from daily-price surcharges; each list has its own
         /// count and indexer.
         /// </summary>
-        private List<ZuschlagGewichtsanteil> _zuschlagGew = new List<ZuschlagGewichtsanteil>();
+        private List<ZuschlagGewichtsanteil> _zuschlagGewichtsanteile = new List<ZuschlagGewichtsanteil>();
 
         #endregion
 
@@ -85,7 +85,7 @@ namespace DataNormImporter
         {
             // Ownership of the surcharge passes to this record; the list is never copied out, only
             // single items are returned.
-            _zuschlagColl.Add(zuschlag);
+            _zuschlagTagespreise.Add(zuschlag);
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace DataNormImporter
         {
             // Index is zero-based and must be below ZuschlagTagespreisCount; otherwise List throws
             // ArgumentOutOfRangeException, which reaches COM as an error HRESULT.
-            return _zuschlagColl[index];
+            return _zuschlagTagespreise[index];
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace DataNormImporter
         /// </summary>
         internal void AddZuschlagGewichtsanteil(ZuschlagGewichtsanteil zuschlag)
         {
-            _zuschlagGew.Add(zuschlag);
+            _zuschlagGewichtsanteile.Add(zuschlag);
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace DataNormImporter
         {
             // Index is zero-based and must be below ZuschlagGewichtsanteilCount, or
             // ArgumentOutOfRangeException is thrown.
-            return _zuschlagGew[index];
+            return _zuschlagGewichtsanteile[index];
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace DataNormImporter
         {
             // 0 for an article without daily-price surcharges, so a loop from 0 to Count-1 runs
             // zero times.
-            get { return _zuschlagColl.Count; }
+            get { return _zuschlagTagespreise.Count; }
         }
 
         /// <summary>
@@ -136,7 +136,7 @@ namespace DataNormImporter
         public Int32 ZuschlagGewichtsanteilCount
         {
             // 0 for an article without weight shares.
-            get { return _zuschlagGew.Count; }
+            get { return _zuschlagGewichtsanteile.Count; }
         }
         #endregion
 

@@ -149,7 +149,7 @@ namespace DataNormImporter
 			_dataFile.ProgressEvent += new DataFile.ProgressDelegate(this._dataFile_ProgressEvent);
 		}
 
-        private event ProgressEventDelegate _Event = null;
+        private event ProgressEventDelegate _event = null;
 
         /// <summary>
         /// Event für das Event des Progress-Balkens beim Importieren
@@ -163,8 +163,8 @@ namespace DataNormImporter
         {
             // Both .NET subscribers and COM sinks (through IDatanormReaderEvents) end up in this
             // one delegate.
-            add { lock (this) { _Event = _Event + value; } }
-            remove { lock (this) { _Event = _Event - value; } }
+            add { lock (this) { _event = _event + value; } }
+            remove { lock (this) { _event = _event - value; } }
         }
 
         /// <summary>
@@ -318,9 +318,9 @@ namespace DataNormImporter
 		{
             // Raised only if a client is subscribed; a null check avoids a NullReferenceException
             // when nobody listens.
-            if (_Event != null)
+            if (_event != null)
             {
-                _Event(prozentwert);
+                _event(prozentwert);
             }
         }
 	}

@@ -155,10 +155,10 @@ namespace DataNormImporter
         /// </summary>
         internal Boolean HaveID(String id)
         {
-            foreach (String test in _positionsIDs)
+            foreach (String positionsID in _positionsIDs)
             {
                 // String == compares values, not references; a null id matches only a stored null.
-                if (test == id)
+                if (positionsID == id)
                 {
                     return true;
                 }

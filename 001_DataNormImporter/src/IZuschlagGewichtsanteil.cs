@@ -86,12 +86,12 @@ namespace DataNormImporter
         /// and is not applied here.
         /// </summary>
         private Double _bezugspreisbasis;
-        private Double _mutiplikatorBezugspreisbasis;
+        private Double _multiplikatorBezugspreisbasis;
         private Double _gewichtsanteil;
         /// <summary>
         /// Backs MultiplikatorGewichtsanteil; it is not combined with Gewichtsanteil in this class.
         /// </summary>
-        private Double _multiGewichtsanteil;
+        private Double _multiplikatorGewichtsanteil;
         #endregion
 
         #region Constructor
@@ -124,10 +124,10 @@ namespace DataNormImporter
         /// </summary>
         public Double MultiplikatorGewichtsanteil 
         {
-            get { return _multiGewichtsanteil; }
+            get { return _multiplikatorGewichtsanteil; }
             // Defaults to 0.0, so an unapplied multiplier read as 0 would zero any product
             // computed with it.
-            internal set { _multiGewichtsanteil = value; }
+            internal set { _multiplikatorGewichtsanteil = value; }
         }
         /// <summary>
         /// Attribut für den Gewichtsanteil.
@@ -142,9 +142,9 @@ namespace DataNormImporter
         /// </summary>
         public Double MultiplikatorBezugspreisbasis 
         {
-            get { return _mutiplikatorBezugspreisbasis; }
+            get { return _multiplikatorBezugspreisbasis; }
             // Stored as read; no default of 1 is substituted when the field is missing.
-            internal set { _mutiplikatorBezugspreisbasis = value; }
+            internal set { _multiplikatorBezugspreisbasis = value; }
         }
         /// <summary>
         /// Attribut für die Bezugspreisbasis.
